@@ -18,13 +18,13 @@ namespace DeleteAgent {
             var expression = "Name = '" + hostname.Replace("'", "''") + "'";
 
             var criteria = new AgentManagedComputerCriteria(expression);
-            var computer = admin.GetAgentManagedComputers(criteria);
+            var computers = admin.GetAgentManagedComputers(criteria);
 
             // Zero or several matches abort before deleting, so only one agent registration is
             // ever removed.
-            if (computer.Count != 1) throw new InvalidOperationException("Error! Expected one managed computer with: " + expression);
+            if (computers.Count != 1) throw new InvalidOperationException("Error! Expected one managed computer with: " + expression);
 
-            admin.DeleteAgentManagedComputers(computer);
+            admin.DeleteAgentManagedComputers(computers);
 
         }
     }
